@@ -10,7 +10,7 @@ namespace MimeVex
         private static float CaliberationZ = 0.0f;
 
         private static float AccelerometerUpdateInterval = 1.0f / 100.0f;
-        private static float LowPassKernelWidthInSeconds = 1.0f / 1000.0f;
+        private static float LowPassKernelWidthInSeconds = 1.0f / 10.0f;
 
         private static Vector3 lowPassValue = Vector3.zero;
 
@@ -88,7 +88,7 @@ namespace MimeVex
                 return;
             CaliberationX = -Input.acceleration.x;
             CaliberationY = -Input.acceleration.y;
-            CaliberationZ = +Input.acceleration.z;
+            CaliberationZ = -Input.acceleration.z;
         }
 
         internal static bool Expired
