@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, with only the members FenvaDex calls.
+// Stand-in for the Unity engine, with only the members MimeVex calls.
 // A game builds against Unity's own UnityEngine.dll instead.
 namespace UnityEngine
 {
